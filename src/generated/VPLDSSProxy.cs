@@ -3,6 +3,146 @@ namespace Robotics {
 
     
     /// <summary>
+    /// Set Report Mode Request Type
+    ///</summary>
+    [System.ComponentModel.Description("Set report mode")]
+    
+    [Microsoft.Dss.Core.Attributes.DataContract]
+    public class SetReportModeQuery
+    {
+        [Microsoft.Dss.Core.Attributes.DataMember]
+        [System.ComponentModel.Description("The new value for the report mode")]
+        public int ReportMode;
+        
+        [Microsoft.Dss.Core.Attributes.DataMember]
+        [System.ComponentModel.Description("Should the setting be stored in volatile memory")]
+        public bool VolatileMem;
+    }
+
+    /// <summary>
+    /// Set Report Mode Operation
+    ///</summary>
+    [Description("Set the report mode of the device")]
+    [DisplayName("SetReportMode")]
+    public class SetReportMode : Microsoft.Dss.ServiceModel.Dssp.Update< SetReportModeQuery, Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultUpdateResponseType, W3C.Soap.Fault> >
+    {
+    }
+
+    /// <summary>
+    /// GetReportModeRequest Type
+    ///</summary>
+    [System.ComponentModel.Description("Get report mode")]
+    
+    [Microsoft.Dss.Core.Attributes.DataContract]
+    public class GetReportModeQuery
+    {
+        
+        [Microsoft.Dss.Core.Attributes.DataMember]
+        [System.ComponentModel.Description("Should the setting be retrieved from volatile memory")]
+        public bool VolatileMem;
+    }
+
+    /// <summary>
+    /// Get ReportMode Response Type
+    ///</summary>
+    [System.ComponentModel.Description("The report mode of the device")]
+    [Microsoft.Dss.Core.Attributes.DataContract]
+    public class GetReportModeResponse
+    {
+        [Microsoft.Dss.Core.Attributes.DataMember]
+        public int ReportMode;
+        
+        public GetReportModeResponse(int reportMode)
+        {
+            this.ReportMode = reportMode;
+        }
+        
+        public GetReportModeResponse()
+        {
+            this.ReportMode = 0;
+        }
+    }
+
+    /// <summary>
+    /// GetReportMode Operation
+    ///</summary>
+    [Description("Get the report mode of the device")]
+    [DisplayName("GetReportMode")]
+    public class GetReportMode : Microsoft.Dss.ServiceModel.Dssp.Query<GetReportModeQuery, Microsoft.Ccr.Core.PortSet<GetReportModeResponse, W3C.Soap.Fault>>
+    {
+    }
+
+    /// <summary>
+    /// Set Led Mode Request Type
+    ///</summary>
+    [System.ComponentModel.Description("Set LED mode")]
+    
+    [Microsoft.Dss.Core.Attributes.DataContract]
+    public class SetLedModeQuery
+    {
+        [Microsoft.Dss.Core.Attributes.DataMember]
+        [System.ComponentModel.Description("The new value for the LED mode")]
+        public int LedMode;
+        
+        [Microsoft.Dss.Core.Attributes.DataMember]
+        [System.ComponentModel.Description("Should the setting be stored in volatile memory")]
+        public bool VolatileMem;
+    }
+
+    /// <summary>
+    /// Set Led Mode Operation
+    ///</summary>
+    [Description("Set the LED mode of the device")]
+    [DisplayName("SetLedMode")]
+    public class SetLedMode : Microsoft.Dss.ServiceModel.Dssp.Update< SetLedModeQuery, Microsoft.Ccr.Core.PortSet<Microsoft.Dss.ServiceModel.Dssp.DefaultUpdateResponseType, W3C.Soap.Fault> >
+    {
+    }
+
+    /// <summary>
+    /// GetLedModeRequest Type
+    ///</summary>
+    [System.ComponentModel.Description("Get LED mode")]
+    
+    [Microsoft.Dss.Core.Attributes.DataContract]
+    public class GetLedModeQuery
+    {
+        
+        [Microsoft.Dss.Core.Attributes.DataMember]
+        [System.ComponentModel.Description("Should the setting be retrieved from volatile memory")]
+        public bool VolatileMem;
+    }
+
+    /// <summary>
+    /// Get LedMode Response Type
+    ///</summary>
+    [System.ComponentModel.Description("The LED mode of the device")]
+    [Microsoft.Dss.Core.Attributes.DataContract]
+    public class GetLedModeResponse
+    {
+        [Microsoft.Dss.Core.Attributes.DataMember]
+        public int LedMode;
+        
+        public GetLedModeResponse(int ledMode)
+        {
+            this.LedMode = ledMode;
+        }
+        
+        public GetLedModeResponse()
+        {
+            this.LedMode = 0;
+        }
+    }
+
+    /// <summary>
+    /// GetLedMode Operation
+    ///</summary>
+    [Description("Get the LED mode of the device")]
+    [DisplayName("GetLedMode")]
+    public class GetLedMode : Microsoft.Dss.ServiceModel.Dssp.Query<GetLedModeQuery, Microsoft.Ccr.Core.PortSet<GetLedModeResponse, W3C.Soap.Fault>>
+    {
+    }
+
+    /// <summary>
     /// Set Report Rate Request Type
     ///</summary>
     [System.ComponentModel.Description("Set report rate")]
