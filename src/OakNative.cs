@@ -32,8 +32,8 @@ namespace Robotics
         public static bool ReadReport(string devicePath, out int[] report, out string userDeviceName)
         {
             OakSensor sensor = Open(devicePath);
-            report = sensor == null ? null : sensor.ReadReport();
-            userDeviceName = sensor == null ? null : sensor.Volatile.UserDeviceName;
+            report = sensor?.ReadReport();
+            userDeviceName = sensor?.Volatile.UserDeviceName;
             return sensor != null;
         }
 
