@@ -39,64 +39,64 @@ namespace Robotics
 
         public static void SetReportMode(SetReportMode reportMode, string devicePath)
         {
-            Run(reportMode.ResponsePort, devicePath, "SetReportMode", sensor => Update(() => sensor.Memory(reportMode.Body.VolatileMem).ReportMode = reportMode.Body.ReportMode));
+            Run(reportMode.ResponsePort, devicePath, "SetReportMode", reportMode.Body.VolatileMem, memory => Update(() => memory.ReportMode = reportMode.Body.ReportMode));
         }
 
         public static void GetReportMode(GetReportMode reportMode, string devicePath)
         {
-            Run(reportMode.ResponsePort, devicePath, "GetReportMode", sensor => new GetReportModeResponse(sensor.Memory(reportMode.Body.VolatileMem).ReportMode));
+            Run(reportMode.ResponsePort, devicePath, "GetReportMode", reportMode.Body.VolatileMem, memory => new GetReportModeResponse(memory.ReportMode));
         }
 
         public static void SetLedMode(SetLedMode ledMode, string devicePath)
         {
-            Run(ledMode.ResponsePort, devicePath, "SetLedMode", sensor => Update(() => sensor.Memory(ledMode.Body.VolatileMem).LedMode = ledMode.Body.LedMode));
+            Run(ledMode.ResponsePort, devicePath, "SetLedMode", ledMode.Body.VolatileMem, memory => Update(() => memory.LedMode = ledMode.Body.LedMode));
         }
 
         public static void GetLedMode(GetLedMode ledMode, string devicePath)
         {
-            Run(ledMode.ResponsePort, devicePath, "GetLedMode", sensor => new GetLedModeResponse(sensor.Memory(ledMode.Body.VolatileMem).LedMode));
+            Run(ledMode.ResponsePort, devicePath, "GetLedMode", ledMode.Body.VolatileMem, memory => new GetLedModeResponse(memory.LedMode));
         }
 
         public static void SetReportRate(SetReportRate reportRate, string devicePath)
         {
-            Run(reportRate.ResponsePort, devicePath, "SetReportRate", sensor => Update(() => sensor.Memory(reportRate.Body.VolatileMem).ReportRate = reportRate.Body.ReportRate));
+            Run(reportRate.ResponsePort, devicePath, "SetReportRate", reportRate.Body.VolatileMem, memory => Update(() => memory.ReportRate = reportRate.Body.ReportRate));
         }
 
         public static void GetReportRate(GetReportRate reportRate, string devicePath)
         {
-            Run(reportRate.ResponsePort, devicePath, "GetReportRate", sensor => new GetReportRateResponse(sensor.Memory(reportRate.Body.VolatileMem).ReportRate));
+            Run(reportRate.ResponsePort, devicePath, "GetReportRate", reportRate.Body.VolatileMem, memory => new GetReportRateResponse(memory.ReportRate));
         }
 
         public static void SetSampleRate(SetSampleRate sampleRate, string devicePath)
         {
-            Run(sampleRate.ResponsePort, devicePath, "SetSampleRate", sensor => Update(() => sensor.Memory(sampleRate.Body.VolatileMem).SampleRate = sampleRate.Body.SampleRate));
+            Run(sampleRate.ResponsePort, devicePath, "SetSampleRate", sampleRate.Body.VolatileMem, memory => Update(() => memory.SampleRate = sampleRate.Body.SampleRate));
         }
 
         public static void GetSampleRate(GetSampleRate sampleRate, string devicePath)
         {
-            Run(sampleRate.ResponsePort, devicePath, "GetSampleRate", sensor => new GetSampleRateResponse(sensor.Memory(sampleRate.Body.VolatileMem).SampleRate));
+            Run(sampleRate.ResponsePort, devicePath, "GetSampleRate", sampleRate.Body.VolatileMem, memory => new GetSampleRateResponse(memory.SampleRate));
         }
 
         public static void SetUserDeviceName(SetUserDeviceName userDeviceName, string devicePath)
         {
-            Run(userDeviceName.ResponsePort, devicePath, "SetUserDeviceName", sensor => Update(() => sensor.Memory(userDeviceName.Body.VolatileMem).UserDeviceName = userDeviceName.Body.UserDeviceName));
+            Run(userDeviceName.ResponsePort, devicePath, "SetUserDeviceName", userDeviceName.Body.VolatileMem, memory => Update(() => memory.UserDeviceName = userDeviceName.Body.UserDeviceName));
         }
 
         public static void GetUserDeviceName(GetUserDeviceName userDeviceName, string devicePath)
         {
-            Run(userDeviceName.ResponsePort, devicePath, "GetUserDeviceName", sensor => new GetUserDeviceNameResponse(sensor.Memory(userDeviceName.Body.VolatileMem).UserDeviceName));
+            Run(userDeviceName.ResponsePort, devicePath, "GetUserDeviceName", userDeviceName.Body.VolatileMem, memory => new GetUserDeviceNameResponse(memory.UserDeviceName));
         }
 
         public static void SetUserChannelName(SetUserChannelName userChannelName, string devicePath)
         {
             SetUserChannelNameQuery body = userChannelName.Body;
-            Run(userChannelName.ResponsePort, devicePath, "SetUserChannelName", sensor => Update(() => sensor.Memory(body.VolatileMem).SetUserChannelName(body.Channel, body.UserChannelName)));
+            Run(userChannelName.ResponsePort, devicePath, "SetUserChannelName", body.VolatileMem, memory => Update(() => memory.SetUserChannelName(body.Channel, body.UserChannelName)));
         }
 
         public static void GetUserChannelName(GetUserChannelName userChannelName, string devicePath)
         {
             GetUserChannelNameQuery body = userChannelName.Body;
-            Run(userChannelName.ResponsePort, devicePath, "GetUserChannelName", sensor => new GetUserChannelNameResponse(sensor.Memory(body.VolatileMem).GetUserChannelName(body.Channel)));
+            Run(userChannelName.ResponsePort, devicePath, "GetUserChannelName", body.VolatileMem, memory => new GetUserChannelNameResponse(memory.GetUserChannelName(body.Channel)));
         }
 
         private static OakSensor Open(string devicePath)
@@ -113,8 +113,8 @@ namespace Robotics
             return new DefaultUpdateResponseType();
         }
 
-        /// Posts what the sensor at devicePath answers, or a Fault when there is no opened sensor there or it refuses
-        private static void Run<TResponse>(PortSet<TResponse, W3C.Soap.Fault> responsePort, string devicePath, string operation, Func<OakSensor, TResponse> access)
+        /// Posts what the volatile memory or flash of the sensor at devicePath answers, or a Fault when there is no opened sensor there or it refuses
+        private static void Run<TResponse>(PortSet<TResponse, W3C.Soap.Fault> responsePort, string devicePath, string operation, bool volatileMem, Func<OakMemory, TResponse> access)
         {
             OakSensor sensor = Open(devicePath);
             string reason = operation + " failed: no opened Oak sensor at '" + devicePath + "'";
@@ -122,7 +122,7 @@ namespace Robotics
             {
                 try
                 {
-                    responsePort.Post(access(sensor));
+                    responsePort.Post(access(sensor.Memory(volatileMem)));
                     return;
                 }
                 catch (ArgumentOutOfRangeException e)
