@@ -23,9 +23,8 @@ namespace Robotics
         
         public Oak_DistState() 
         {
-            string str = "";
-            this.devicePath_ = str;
-            this.userDeviceName = str;
+            this.devicePath_ = "";
+            this.userDeviceName = "";
             this.initialize();
         }
         
