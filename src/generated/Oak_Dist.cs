@@ -129,14 +129,13 @@ namespace Robotics
         /// Service Start
         protected override void Start()
         {
-            Oak_DistState state = this._state;
-            if ((state == null))
+            if (this._state == null)
             {
                 this._state = new Oak_DistState();
             }
             else
             {
-                state.initialize();
+                this._state.initialize();
             }
             OakNative.Oak_Initialize();
             base.Start();
