@@ -231,15 +231,15 @@ namespace Robotics
         }
         
         [Microsoft.Dss.Core.Attributes.ServiceHandler(Microsoft.Dss.Core.Attributes.ServiceHandlerBehavior.Concurrent)]
-        public void SetUserChannelNameHandler(SetUserChannelName userDeviceName)
+        public void SetUserChannelNameHandler(SetUserChannelName userChannelName)
         {
-            OakNative.SetUserChannelName(userDeviceName, this._state.devicePath_);
+            OakNative.SetUserChannelName(userChannelName, this._state.devicePath_);
         }
         
         [Microsoft.Dss.Core.Attributes.ServiceHandler(Microsoft.Dss.Core.Attributes.ServiceHandlerBehavior.Concurrent)]
-        public void GetUserChannelNameHandler(GetUserChannelName userDeviceName)
+        public void GetUserChannelNameHandler(GetUserChannelName userChannelName)
         {
-            OakNative.GetUserChannelName(userDeviceName, this._state.devicePath_);
+            OakNative.GetUserChannelName(userChannelName, this._state.devicePath_);
         }
     }
 }
