@@ -337,9 +337,9 @@ namespace Robotics {
         public GetUserDeviceNameResponse()
         {
         }
-        public GetUserDeviceNameResponse(string str)
+        public GetUserDeviceNameResponse(string userDeviceName)
         {
-            this.UserDeviceName = str;
+            this.UserDeviceName = userDeviceName;
         }
     }
 
@@ -413,9 +413,9 @@ namespace Robotics {
         public GetUserChannelNameResponse()
         {
         }
-        public GetUserChannelNameResponse(string str)
+        public GetUserChannelNameResponse(string userChannelName)
         {
-            this.UserChannelName = str;
+            this.UserChannelName = userChannelName;
         }
     }
 
